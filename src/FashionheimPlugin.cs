@@ -609,13 +609,11 @@ var axeJotunBaneNoParticle = weaponsBundle.LoadAsset<GameObject>("axeJotunBaneNo
     ItemManager.Instance.AddItem(new CustomItem(battleaxeCrystalNoParticle, false, battleaxeCrystalNoParticleItem));
 
     var frostnerNoParticle = weaponsBundle.LoadAsset<GameObject>("frostnerNoParticle");
-    var frostnerIceNoParticleItem = new ItemConfig
+    var frostnerNoParticleItem = new ItemConfig
     {
         Name = "Frostner (No Particles)",
     };
-    // This variable is named with "Ice", but it is the config for the frostnerNoParticle prefab
-    // loaded just above.
-    ItemManager.Instance.AddItem(new CustomItem(frostnerNoParticle, false, frostnerIceNoParticleItem));
+    ItemManager.Instance.AddItem(new CustomItem(frostnerNoParticle, false, frostnerNoParticleItem));
 
     var draugrFangBowNoParticle = weaponsBundle.LoadAsset<GameObject>("draugrFangBowNoParticle");
     var draugrFangBowNoParticleItem = new ItemConfig
